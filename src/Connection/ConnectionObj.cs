@@ -19,8 +19,8 @@ namespace NetworkTester.Connection
         public StringBuilder sb = new StringBuilder();
     }
     /// <summary>
-    /// Wraps one TCP link. sendCommand blocks until a zero-terminated reply arrives, while a
-    /// separate thread reports when the socket closes.
+    /// Wraps one TCP link. sendCommand blocks until a zero-terminated reply arrives or the
+    /// connection's timeout runs out, while a separate thread reports when the socket closes.
     /// </summary>
     public class ConnectionObj
     {
@@ -144,6 +144,9 @@ namespace NetworkTester.Connection
                 // Reset before receiving so a signal left by an earlier reply cannot end this
                 // wait.
                 receiveDone.Reset();
+                // A silent peer ends the wait after timeoutRx, with whatever has come.
+                if (TimerRx == null) TimerRx = new Timer(new TimerCallback(EndTimeoutRx));
+                TimerRx.Change(timeoutRx, Timeout.Infinite);
                 socket.BeginReceive(state.buffer, 0, StateObject.BufferSize, SocketFlags.None, new AsyncCallback(ReceiveCallback), state);
                 receiveDone.WaitOne();
 

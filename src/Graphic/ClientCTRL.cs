@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Net;
 using NetworkTester.Connection;
-using NetworkTester.Parsing;
 
 namespace NetworkTester.Graphic
 {

@@ -88,9 +88,9 @@ namespace NetworkTester.Graphic
             {
                 // The designer caps both up-downs at 1,000,000,000, which fits in an int.
                 // nrSendCommand has a minimum of 1, so there is always at least one round.
-                sendCommand(txtCommand.Text, (int)nrSendCommand.Value, (int)nrIntervalSendCommand.Value);
                 if (nrSendCommand.Value > 0)
                     multipleSend = true;
+                sendCommand(txtCommand.Text, (int)nrSendCommand.Value, (int)nrIntervalSendCommand.Value);
             }
             else
             {
@@ -210,7 +210,7 @@ namespace NetworkTester.Graphic
                     // files in their subfolders.
                     TreeNode dirNode = treeCommand.Nodes.Add(dir);
                     dirNode.Text = dir;
-                    String[] files = Directory.GetFiles(dir, "*.xml");
+                    String[] files = Directory.Exists(dir) ? Directory.GetFiles(dir, "*.xml") : new String[0];
                     foreach (String xmlFile in files)
                     {
                         TreeNode child = dirNode.Nodes.Add(xmlFile);
@@ -283,8 +283,8 @@ namespace NetworkTester.Graphic
                     if (i > 0)
                         Thread.Sleep(interval);
                 }
-            // The flag is cleared after every send. btnSendCommand_Click sets it again after
-            // sendCommand returns, so it holds for the next send.
+            // The flag is cleared after every send. btnSendCommand_Click sets it again before
+            // each send.
             multipleSend = false;
 
         }

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using NetworkTester.Server;
 using NetworkTester.Connection;
 using NetworkTester.Utility;
-using Selena_test;
+using Evlarix_test;
 
 namespace NetworkTester.Graphic
 {

@@ -1,0 +1,134 @@
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Evlarix_test;
+using NetworkTester.Connection;
+using NetworkTester.Graphic;
+using NetworkTester.Properties;
+using NetworkTester.Server;
+using NetworkTester.Utility;
+using Xunit;
+
+namespace NetworkTester.Tests
+{
+    public class EventTests
+    {
+        private static TcpClient ConnectTo(int port)
+        {
+            TcpClient client = null;
+            Assert.True(Ui.WaitFor(() =>
+            {
+                try
+                {
+                    client = new TcpClient("127.0.0.1", port);
+                    return true;
+                }
+                catch (SocketException)
+                {
+                    return false;
+                }
+            }));
+            return client;
+        }
+
+        [Fact]
+        public void ServerPanelCreatesStartsStopsAndDeletesAServer()
+        {
+            int port = Ui.FreePort();
+            ServerCTRL panel = new ServerCTRL();
+            Label status = Ui.Field<Label>(panel, "lblServerStatus");
+            Ui.Field<TextBox>(panel, "txtServerPort").Text = port.ToString();
+
+            Ui.Click(panel, "btnNewServer_Click");
+            Assert.Equal(port, EventServerMng.Instance.Current.Port);
+            Assert.Equal(Resource.ServerNotRun, status.Text);
+
+            Ui.Click(panel, "btnStartServer_Click");
+            Assert.True(EventServerMng.Instance.IsActive(port));
+            Assert.Equal(Resource.ServerRun, status.Text);
+            EventServerMng.Instance.RemoveServer(port);
+            Assert.True(EventServerMng.Instance.EventServers.ContainsKey(port));
+            ConnectTo(port).Close();
+
+            Ui.Click(panel, "btnStopServer_Click");
+            Assert.False(EventServerMng.Instance.IsActive(port));
+            Assert.Equal(Resource.ServerNotRun, status.Text);
+
+            Ui.Click(panel, "btnRemoveServer_Click");
+            Assert.False(EventServerMng.Instance.EventServers.ContainsKey(port));
+            Assert.Null(EventServerMng.Instance.Current);
+        }
+
+        [Fact]
+        public void StartedServerShowsTheEventAndAnswersIt()
+        {
+            int port = Ui.FreePort();
+            EventCTRL events = new EventCTRL();
+            EventServerMng.Instance.CreateServer(port);
+            EventServerMng.Instance.StartServer(port);
+            try
+            {
+                using (TcpClient device = ConnectTo(port))
+                {
+                    byte[] message = Encoding.UTF8.GetBytes("<Event><EventName>CORE.COM2</EventName></Event>\0");
+                    device.GetStream().Write(message, 0, message.Length);
+
+                    StringBuilder reply = new StringBuilder();
+                    int b;
+                    while ((b = device.GetStream().ReadByte()) > 0)
+                        reply.Append((char)b);
+                    Assert.Equal(0, b);
+                    Assert.Equal(CommandComposer.composeEventResponse(), reply.ToString());
+                }
+                Assert.True(Ui.WaitFor(() => Ui.Field<Label>(events, "txtEventPort").Text == port.ToString()));
+                Assert.Contains("<EventName>CORE.COM2</EventName>", Ui.Field<TextBox>(events, "txtEvent").Text);
+                Assert.Equal("127.0.0.1", Ui.Field<Label>(events, "txtEventSenderIp").Text);
+            }
+            finally
+            {
+                EventServerMng.Instance.StopServer(port);
+                EventServerMng.Instance.RemoveServer(port);
+            }
+        }
+
+        [Fact]
+        public void RegisteredEventArrivesUntilUnregistered()
+        {
+            Ui.ResetConnections();
+            ConnectionObj device = Ui.ConnectToDevice(200);
+            int port = Ui.FreePort();
+            EventCTRL events = new EventCTRL();
+            TextBox received = Ui.Field<TextBox>(events, "txtEvent");
+            EventServerMng.Instance.CreateServer(port);
+            EventServerMng.Instance.StartServer(port);
+            EventServerMng.Instance.SetCurrentServer(port);
+            try
+            {
+                Ui.Field<ComboBox>(events, "cbEventName").Text = "CBReader.Badge";
+
+                Ui.Click(events, "btnEventRegister_Click");
+                Assert.Equal(FileUtility.FormatXml(CommandComposer.composeSubscribeEvent("CBReader.Badge", port.ToString())),
+                    Ui.Field<TextBox>(events, "txtEventRqs").Text);
+                Assert.Contains("<Result>OK</Result>", Ui.Field<TextBox>(events, "txtEventRsp").Text);
+                Assert.True(Ui.WaitFor(() => received.Text.Contains("<EventName>CBReader.Badge</EventName>")));
+
+                Ui.Click(events, "btnEventUnregister_Click");
+                Assert.Contains("<UnSubscribeEvent>", Ui.Field<TextBox>(events, "txtEventRqs").Text);
+                Assert.Contains("<Result>OK</Result>", Ui.Field<TextBox>(events, "txtEventRsp").Text);
+                Thread.Sleep(400);
+                Ui.Click(events, "btnCleanEvent_Click");
+                Thread.Sleep(800);
+                Assert.Equal(string.Empty, received.Text);
+            }
+            finally
+            {
+                device.Disconnect();
+                EventServerMng.Instance.StopServer(port);
+                EventServerMng.Instance.RemoveServer(port);
+                EventServerMng.Instance.SetCurrentServer(-1);
+            }
+        }
+    }
+}
