@@ -32,6 +32,7 @@ namespace NetworkTester.Tests
             ConnectionObj connObj = ConnectionMng.Instance.connections["PEER"];
 
             Ui.Click(client, "btnConnect_Click");
+            Assert.True(Ui.WatchingClose(connObj));
             Assert.Equal(Resource.Connected, status.Text);
             Assert.Same(connObj, ConnectionMng.Instance.Current);
             Assert.False(Ui.Field<Button>(client, "btnConnect").Enabled);

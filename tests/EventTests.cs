@@ -1,7 +1,7 @@
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Evlarix_test;
 using NetworkTester.Connection;
@@ -65,7 +65,7 @@ namespace NetworkTester.Tests
         public void StartedServerShowsTheEventAndAnswersIt()
         {
             int port = Ui.FreePort();
-            EventCTRL events = new EventCTRL();
+            EventCTRL events = Ui.EventControl();
             EventServerMng.Instance.CreateServer(port);
             EventServerMng.Instance.StartServer(port);
             try
@@ -76,20 +76,26 @@ namespace NetworkTester.Tests
                     device.GetStream().Write(message, 0, message.Length);
 
                     StringBuilder reply = new StringBuilder();
-                    int b;
-                    while ((b = device.GetStream().ReadByte()) > 0)
-                        reply.Append((char)b);
-                    Assert.Equal(0, b);
+                    Task<int> read = Task.Run(() =>
+                    {
+                        int b;
+                        while ((b = device.GetStream().ReadByte()) > 0)
+                            reply.Append((char)b);
+                        return b;
+                    });
+                    Assert.True(Ui.WaitFor(() => read.IsCompleted));
+                    Assert.Equal(0, read.Result);
                     Assert.Equal(CommandComposer.composeEventResponse(), reply.ToString());
+                    Assert.True(Ui.WaitFor(() => Ui.Field<Label>(events, "txtEventSenderIp").Text == "127.0.0.1"));
+                    Assert.Equal(port.ToString(), Ui.Field<Label>(events, "txtEventPort").Text);
+                    Assert.Contains("<EventName>CORE.COM2</EventName>", Ui.Field<TextBox>(events, "txtEvent").Text);
                 }
-                Assert.True(Ui.WaitFor(() => Ui.Field<Label>(events, "txtEventPort").Text == port.ToString()));
-                Assert.Contains("<EventName>CORE.COM2</EventName>", Ui.Field<TextBox>(events, "txtEvent").Text);
-                Assert.Equal("127.0.0.1", Ui.Field<Label>(events, "txtEventSenderIp").Text);
             }
             finally
             {
                 EventServerMng.Instance.StopServer(port);
                 EventServerMng.Instance.RemoveServer(port);
+                Ui.Detach(events);
             }
         }
 
@@ -99,7 +105,7 @@ namespace NetworkTester.Tests
             Ui.ResetConnections();
             ConnectionObj device = Ui.ConnectToDevice(200);
             int port = Ui.FreePort();
-            EventCTRL events = new EventCTRL();
+            EventCTRL events = Ui.EventControl();
             TextBox received = Ui.Field<TextBox>(events, "txtEvent");
             EventServerMng.Instance.CreateServer(port);
             EventServerMng.Instance.StartServer(port);
@@ -117,10 +123,9 @@ namespace NetworkTester.Tests
                 Ui.Click(events, "btnEventUnregister_Click");
                 Assert.Contains("<UnSubscribeEvent>", Ui.Field<TextBox>(events, "txtEventRqs").Text);
                 Assert.Contains("<Result>OK</Result>", Ui.Field<TextBox>(events, "txtEventRsp").Text);
-                Thread.Sleep(400);
+                Ui.WaitFor(() => false, 400);
                 Ui.Click(events, "btnCleanEvent_Click");
-                Thread.Sleep(800);
-                Assert.Equal(string.Empty, received.Text);
+                Assert.False(Ui.WaitFor(() => received.Text.Length > 0, 800));
             }
             finally
             {
@@ -128,6 +133,7 @@ namespace NetworkTester.Tests
                 EventServerMng.Instance.StopServer(port);
                 EventServerMng.Instance.RemoveServer(port);
                 EventServerMng.Instance.SetCurrentServer(-1);
+                Ui.Detach(events);
             }
         }
     }

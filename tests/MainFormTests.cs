@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Net;
 using System.Windows.Forms;
+using DeviceStub;
 using Evlarix_test;
 using NetworkTester.Connection;
 using NetworkTester.Graphic;
@@ -16,7 +17,8 @@ namespace NetworkTester.Tests
         public void StartBuildsTheControlsAndListsTheDefaultConnections()
         {
             Ui.ResetConnections();
-            using (MainForm form = new MainForm())
+            MainForm form = new MainForm();
+            try
             {
                 Assert.Equal(Resource.NetworkTester, form.Text);
                 Assert.NotNull(Ui.Field<ServerCTRL>(form, "serverCTRL"));
@@ -28,6 +30,10 @@ namespace NetworkTester.Tests
                 Assert.Equal("CONN1;127.0.0.1;2000;1800000", ConnectionMng.Instance.connections["CONN1"].SettingKey);
                 Assert.Equal("CONN2;127.0.0.1;2001;180000", ConnectionMng.Instance.connections["CONN2"].SettingKey);
             }
+            finally
+            {
+                Ui.Detach(Ui.Field<EventCTRL>(form, "eventCTRL"));
+            }
         }
 
         [Fact]
@@ -35,30 +41,29 @@ namespace NetworkTester.Tests
         {
             Ui.ResetConnections();
             int port = Ui.FreePort();
+            MainForm form = new MainForm();
             try
             {
-                MainForm form = new MainForm();
                 ClientCTRL client = Ui.Field<ClientCTRL>(form, "clientCTRL");
-                ConnectionObj device = Ui.ConnectToDevice();
-                device.Disconnect();
-                Ui.Call(client, "createConnnection", "DEV", IPAddress.Loopback, device.Port, 1000L);
+                int devicePort = new Device(3000).Listen(0);
+                Ui.Call(client, "createConnnection", "DEV", IPAddress.Loopback, devicePort, 1000L);
                 Ui.Click(client, "btnConnect_Click");
+                Assert.True(Ui.WatchingClose(ConnectionMng.Instance.connections["DEV"]));
                 EventServerMng.Instance.CreateServer(port);
                 EventServerMng.Instance.StartServer(port);
-                Assert.True(ConnectionMng.Instance.connections["DEV"].isConnected());
 
-                form.Show();
-                form.Close();
+                Ui.Call(form, "OnFormClosing", new FormClosingEventArgs(CloseReason.UserClosing, false));
 
                 Assert.True(MainForm.SHUTDOWN);
                 Assert.DoesNotContain(ConnectionMng.Instance.connections.Values, c => c.isConnected());
                 Assert.False(EventServerMng.Instance.IsActive(port));
-                Assert.Equal(new[] { "CONN1;127.0.0.1;2000;1800000", "CONN2;127.0.0.1;2001;180000", "DEV;127.0.0.1;" + device.Port + ";5000" },
+                Assert.Equal(new[] { "CONN1;127.0.0.1;2000;1800000", "CONN2;127.0.0.1;2001;180000", "DEV;127.0.0.1;" + devicePort + ";5000" },
                     Settings.Default.Connections.Cast<string>());
             }
             finally
             {
                 MainForm.SHUTDOWN = false;
+                Ui.Detach(Ui.Field<EventCTRL>(form, "eventCTRL"));
                 EventServerMng.Instance.RemoveServer(port);
                 Settings.Default.Reset();
             }

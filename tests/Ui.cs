@@ -4,8 +4,11 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using DeviceStub;
 using NetworkTester.Connection;
+using NetworkTester.Graphic;
+using NetworkTester.Server;
 using Xunit;
 
 // The managers are singletons shared by every control, so the tests run one at a time.
@@ -35,6 +38,9 @@ namespace NetworkTester.Tests
             Call(owner, handler, null, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// Waits while this thread handles its messages, as the program's UI thread does
+        /// </summary>
         public static bool WaitFor(Func<bool> condition, int ms = 5000)
         {
             Stopwatch watch = Stopwatch.StartNew();
@@ -42,9 +48,31 @@ namespace NetworkTester.Tests
             {
                 if (watch.ElapsedMilliseconds > ms)
                     return false;
+                Application.DoEvents();
                 Thread.Sleep(20);
             }
             return true;
+        }
+
+        /// <summary>
+        /// An EventCTRL with its handle, so that events reach it on this thread through Invoke
+        /// </summary>
+        public static EventCTRL EventControl()
+        {
+            EventCTRL events = new EventCTRL();
+            events.CreateControl();
+            Assert.True(events.IsHandleCreated);
+            return events;
+        }
+
+        /// <summary>
+        /// Detaches an EventCTRL from the shared server manager once its test is over
+        /// </summary>
+        public static void Detach(EventCTRL events)
+        {
+            EventInfo statusChange = typeof(EventServerMng).GetEvent("StatusChange");
+            statusChange.RemoveEventHandler(EventServerMng.Instance, Delegate.CreateDelegate(statusChange.EventHandlerType, events, "Instance_StatusChange"));
+            events.Dispose();
         }
 
         /// <summary>
@@ -74,6 +102,19 @@ namespace NetworkTester.Tests
         {
             connObj.Connect();
             connObj.NotifyClose += key => { };
+            Assert.True(WatchingClose(connObj));
+        }
+
+        /// <summary>
+        /// Waits, as a user's next click does, until the connection's close watch runs
+        /// </summary>
+        public static bool WatchingClose(ConnectionObj connObj)
+        {
+            return WaitFor(() =>
+            {
+                object socketControl = Field<object>(connObj, "socketControl");
+                return socketControl != null && Field<IntPtr>(socketControl, "osEvent") != IntPtr.Zero;
+            });
         }
 
         /// <summary>

@@ -103,8 +103,9 @@ namespace NetworkTester.Server
                     client.Stop();
                 }
 
-                serverThread.Abort();
+                // The listener stops first: the aborted thread sets it to null on its way out.
                 listener.Stop();
+                serverThread.Abort();
 
                 pIsActive = false;
             }
