@@ -54,7 +54,7 @@ namespace Evlarix_test
         }
 
         /// <summary>
-        /// Disconnect every connection, stop every server and keep the connections in the user settings
+        /// Disconnect every connection, stop every server and keep the connections and the command directories in the user settings
         /// </summary>
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -70,6 +70,8 @@ namespace Evlarix_test
             EventServerMng.Instance.StopAllServers();
 
             Settings.Default.Connections = connections;
+            // CommandCTRL changes Directories in place; assigned back, Mono saves what it holds
+            Settings.Default.Directories = Settings.Default.Directories;
             Settings.Default.Save();
         }
     }

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Windows.Forms;
@@ -51,12 +52,16 @@ namespace NetworkTester.Tests
                 Assert.True(Ui.WatchingClose(ConnectionMng.Instance.connections["DEV"]));
                 EventServerMng.Instance.CreateServer(port);
                 EventServerMng.Instance.StartServer(port);
+                string folder = Path.GetTempPath();
+                Settings.Default.Directories.Add(folder);
 
                 Ui.Call(form, "OnFormClosing", new FormClosingEventArgs(CloseReason.UserClosing, false));
 
                 Assert.True(MainForm.SHUTDOWN);
                 Assert.DoesNotContain(ConnectionMng.Instance.connections.Values, c => c.isConnected());
                 Assert.False(EventServerMng.Instance.IsActive(port));
+                Settings.Default.Reload();
+                Assert.Contains(folder, Settings.Default.Directories.Cast<string>());
                 Assert.Equal(new[] { "CONN1;127.0.0.1;2000;1800000", "CONN2;127.0.0.1;2001;180000", "DEV;127.0.0.1;" + devicePort + ";5000" },
                     Settings.Default.Connections.Cast<string>());
             }
