@@ -38,11 +38,14 @@ namespace NetworkTester.Tests
             Directory.CreateDirectory(dir);
             File.WriteAllText(Path.Combine(dir, "single.xml"), "<GetStatus>\n<Id>1</Id>\n</GetStatus>\n");
             File.WriteAllText(Path.Combine(dir, "multi.xml"), "<A/>\n  <!-- Command separator --> \n<B/>\n");
+            string missing = dir + "missing";
             Settings.Default.Directories.Add(dir);
+            Settings.Default.Directories.Add(missing);
             try
             {
                 CommandCTRL command = new CommandCTRL();
                 TreeView tree = Ui.Field<TreeView>(command, "treeCommand");
+                Assert.Contains(missing, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
                 TextBox text = Ui.Field<TextBox>(command, "txtCommand");
                 TreeNode dirNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == dir);
                 TreeNode single = dirNode.Nodes.Cast<TreeNode>().Single(n => n.Text == "single.xml");
@@ -57,12 +60,53 @@ namespace NetworkTester.Tests
                 Assert.Equal(formatted + CMD_SEPARATOR + formatted, text.Text);
 
                 Ui.Call(command, "treeCommand_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(multi, MouseButtons.Left, 1, 0, 0));
+                Assert.Equal(formatted + CMD_SEPARATOR + formatted + CMD_SEPARATOR + "<A />" + CMD_SEPARATOR + "<B />", text.Text);
+
+                Ui.Field<CheckBox>(command, "chkAddCmd").Checked = false;
+                Ui.Call(command, "treeCommand_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(multi, MouseButtons.Left, 1, 0, 0));
                 Assert.Equal("<A />" + CMD_SEPARATOR + "<B />", text.Text);
             }
             finally
             {
+                Settings.Default.Directories.Remove(missing);
                 Settings.Default.Directories.Remove(dir);
                 Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void DeleteRemovesFilesAtAnyDepthAndConfiguredDirectoriesButNoFolder()
+        {
+            string repository = FileUtility.START_PATH;
+            FileUtility.START_PATH = Path.Combine(Path.GetTempPath(), "Repository" + Guid.NewGuid().ToString("N"));
+            string nested = Path.Combine(FileUtility.START_PATH, "sub", "nested");
+            Directory.CreateDirectory(nested);
+            File.WriteAllText(Path.Combine(nested, "deep.xml"), "<A/>");
+            Settings.Default.Directories.Add(nested);
+            try
+            {
+                CommandCTRL command = new CommandCTRL();
+                TreeView tree = Ui.Field<TreeView>(command, "treeCommand");
+                TreeNode nestedNode = tree.Nodes[0].Nodes[0].Nodes[0];
+
+                tree.SelectedNode = nestedNode;
+                Ui.Click(command, "btnDeleteSingleCommand_Click");
+                Assert.True(Directory.Exists(nested));
+
+                tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0].Nodes[0];
+                Ui.Click(command, "btnDeleteSingleCommand_Click");
+                Assert.False(File.Exists(Path.Combine(nested, "deep.xml")));
+
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == nested);
+                Ui.Click(command, "btnDeleteSingleCommand_Click");
+                Assert.DoesNotContain(nested, Settings.Default.Directories.Cast<string>());
+                Assert.DoesNotContain(nested, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            }
+            finally
+            {
+                Settings.Default.Directories.Remove(nested);
+                Directory.Delete(FileUtility.START_PATH, true);
+                FileUtility.START_PATH = repository;
             }
         }
 

@@ -3,7 +3,9 @@ using System.Diagnostics;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using NetworkTester.Connection;
 using NetworkTester.Graphic;
@@ -75,23 +77,53 @@ namespace NetworkTester.Tests
             peer.Stop();
         }
 
-        [Fact]
-        public void SendToASilentPeerReturnsEmptyAfterTheTimeout()
+        /// <summary>
+        /// Sends on a new connection to a peer that does to its side what peerAction says, and
+        /// times the send; the send may not take longer than 15 s
+        /// </summary>
+        private static string SendTo(Action<TcpClient> peerAction, out long elapsed)
         {
             TcpListener peer = new TcpListener(IPAddress.Loopback, 0);
             peer.Start();
-            ConnectionObj connObj = new ConnectionObj(IPAddress.Loopback, ((IPEndPoint)peer.LocalEndpoint).Port, "SILENT", 1000);
+            ConnectionObj connObj = new ConnectionObj(IPAddress.Loopback, ((IPEndPoint)peer.LocalEndpoint).Port, "PEER", 1000);
             Ui.Connect(connObj);
             TcpClient accepted = peer.AcceptTcpClient();
+            peerAction(accepted);
 
             Stopwatch watch = Stopwatch.StartNew();
-            string reply = connObj.sendCommand("<Ping/>");
-
-            Assert.Equal(string.Empty, reply);
-            Assert.InRange(watch.ElapsedMilliseconds, 4500, 15000);
+            Task<string> send = Task.Run(() => connObj.sendCommand("<Ping/>"));
+            Assert.True(send.Wait(15000));
+            elapsed = watch.ElapsedMilliseconds;
             connObj.Disconnect();
             accepted.Close();
             peer.Stop();
+            return send.Result;
+        }
+
+        [Fact]
+        public void SendToAPeerThatNeverEndsItsReplyReturnsWhatCameAfterTheTimeout()
+        {
+            long elapsed;
+            Assert.Equal(string.Empty, SendTo(accepted => { }, out elapsed));
+            Assert.InRange(elapsed, 4500, 15000);
+
+            Assert.Equal("<Partial>", SendTo(accepted => accepted.GetStream().Write(Encoding.ASCII.GetBytes("<Partial>"), 0, 9), out elapsed));
+            Assert.InRange(elapsed, 4500, 15000);
+        }
+
+        [Fact]
+        public void SendReturnsAtOnceWhenThePeerHasClosedOrReset()
+        {
+            long elapsed;
+            Assert.Equal(string.Empty, SendTo(accepted => accepted.Close(), out elapsed));
+            Assert.InRange(elapsed, 0, 3000);
+
+            SendTo(accepted =>
+            {
+                accepted.LingerState = new LingerOption(true, 0);
+                accepted.Close();
+            }, out elapsed);
+            Assert.InRange(elapsed, 0, 3000);
         }
     }
 }

@@ -1,6 +1,8 @@
+using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Evlarix_test;
@@ -62,6 +64,31 @@ namespace NetworkTester.Tests
         }
 
         [Fact]
+        public void ServerThatCannotOpenItsPortReportsItAndStillStops()
+        {
+            TcpListener busy = new TcpListener(IPAddress.Any, 0);
+            busy.Start();
+            int port = ((IPEndPoint)busy.LocalEndpoint).Port;
+            EventServerMng.Instance.CreateServer(port);
+            EventServerMng.Instance.StartServer(port);
+            Assert.True(Ui.Field<Thread>(EventServerMng.Instance.EventServers[port], "serverThread").Join(5000));
+            EventServerMng.Instance.StopServer(port);
+            Assert.False(EventServerMng.Instance.IsActive(port));
+            EventServerMng.Instance.RemoveServer(port);
+            busy.Stop();
+
+            string error = null;
+            EventServerMng.Instance.CreateServer(70000);
+            EventServerMng.Instance.EventServers[70000].ErrorEvent += message => error = message;
+            EventServerMng.Instance.StartServer(70000);
+            Assert.True(Ui.WaitFor(() => error != null));
+            Assert.Equal(Resource.ServerAlreadyRunning + " 70000", error);
+            EventServerMng.Instance.StopServer(70000);
+            Assert.False(EventServerMng.Instance.IsActive(70000));
+            EventServerMng.Instance.RemoveServer(70000);
+        }
+
+        [Fact]
         public void StartedServerShowsTheEventAndAnswersIt()
         {
             int port = Ui.FreePort();
@@ -70,7 +97,17 @@ namespace NetworkTester.Tests
             EventServerMng.Instance.StartServer(port);
             try
             {
-                using (TcpClient device = ConnectTo(port))
+                // The device connects again from the port it used before, and is served again.
+                TcpClient first = ConnectTo(port);
+                int localPort = ((IPEndPoint)first.Client.LocalEndPoint).Port;
+                Assert.True(Ui.WaitFor(() => Ui.Field<Dictionary<string, Client>>(EventServerMng.Instance.EventServers[port], "pClients").Count == 1));
+                first.LingerState = new LingerOption(true, 0);
+                first.Close();
+                TcpClient again = new TcpClient();
+                again.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+                again.Client.Bind(new IPEndPoint(IPAddress.Loopback, localPort));
+                again.Connect(IPAddress.Loopback, port);
+                using (TcpClient device = again)
                 {
                     byte[] message = Encoding.UTF8.GetBytes("<Event><EventName>CORE.COM2</EventName></Event>\0");
                     device.GetStream().Write(message, 0, message.Length);

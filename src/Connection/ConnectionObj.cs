@@ -19,17 +19,18 @@ namespace NetworkTester.Connection
         public StringBuilder sb = new StringBuilder();
     }
     /// <summary>
-    /// Wraps one TCP link. sendCommand blocks until a zero-terminated reply arrives or the
-    /// connection's timeout runs out, while a separate thread reports when the socket closes.
+    /// Wraps one TCP link. sendCommand blocks until a zero-terminated reply arrives, the link
+    /// closes or fails, or the connection's timeout runs out, while a separate thread reports
+    /// when the socket closes.
     /// </summary>
     public class ConnectionObj
     {
         // ManualResetEvent instances signal completion.
-        private static ManualResetEvent sendDone = new ManualResetEvent(false);
+        private ManualResetEvent sendDone = new ManualResetEvent(false);
         /// <summary>
-        /// Both events are static, so every ConnectionObj shares them.
+        /// Each ConnectionObj has its own events, so one connection's reply ends only its own wait.
         /// </summary>
-        private static ManualResetEvent receiveDone = new ManualResetEvent(false);
+        private ManualResetEvent receiveDone = new ManualResetEvent(false);
 
         public delegate void Notify(string key);
         public event Notify NotifyClose;
@@ -73,7 +74,15 @@ namespace NetworkTester.Connection
             // IPv4 only, so an IPv6 address fails in Connect.
             socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             endPoint = new IPEndPoint(ipAddress, pPort);
-            socket.Connect(endPoint);
+            try
+            {
+                socket.Connect(endPoint);
+            }
+            catch (SocketException)
+            {
+                socket.Close();
+                throw;
+            }
             socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.KeepAlive, true);
             // First probe after 10 s idle, then every 1 s.
             SetKeepAlive(socket, 10000, 1000);
@@ -136,6 +145,7 @@ namespace NetworkTester.Connection
                 byte[] byteData = new byte[tempBuffer.Length + 1];
                 tempBuffer.CopyTo(byteData, 0);
                 byteData[tempBuffer.Length] = 0;
+                sendDone.Reset();
                 socket.BeginSend(byteData, 0, byteData.Length, SocketFlags.None, new AsyncCallback(SendCallback), socket);
                 sendDone.WaitOne();
 
@@ -144,7 +154,8 @@ namespace NetworkTester.Connection
                 // Reset before receiving so a signal left by an earlier reply cannot end this
                 // wait.
                 receiveDone.Reset();
-                // A silent peer ends the wait after timeoutRx, with whatever has come.
+                // A peer that is silent, or never ends its reply, ends the wait after timeoutRx,
+                // with whatever has come.
                 if (TimerRx == null) TimerRx = new Timer(new TimerCallback(EndTimeoutRx));
                 TimerRx.Change(timeoutRx, Timeout.Infinite);
                 socket.BeginReceive(state.buffer, 0, StateObject.BufferSize, SocketFlags.None, new AsyncCallback(ReceiveCallback), state);
@@ -169,7 +180,6 @@ namespace NetworkTester.Connection
                 if (bytesRead > 0)
                 {
                     // There  might be more data, so store the data received so far.
-                    if (TimerRx != null) TimerRx.Change(Timeout.Infinite, 0);
                     state.sb.Append(Encoding.ASCII.GetString(state.buffer, 0, bytesRead));
 
                     bool completeMsg = false;
@@ -185,17 +195,28 @@ namespace NetworkTester.Connection
                         state.sb = state.sb.Remove(0, state.sb.Length);
 
                     }
+                    // A complete reply stops the timeout and leaves no receive pending for the
+                    // next command.
                     if (completeMsg)
+                    {
+                        if (TimerRx != null) TimerRx.Change(Timeout.Infinite, 0);
                         receiveDone.Set();
+                        return;
+                    }
                 }
                 else
+                {
+                    // The peer closed the connection: the wait ends with what has come.
+                    receiveDone.Set();
                     return;
+                }
                 // Get the rest of the data.
                 handler.BeginReceive(state.buffer, 0, StateObject.BufferSize, 0, new AsyncCallback(ReceiveCallback), state);
             }
             catch (Exception e)
             {
                 Console.WriteLine(e.ToString());
+                receiveDone.Set();
             }
         }
 
@@ -216,6 +237,7 @@ namespace NetworkTester.Connection
             catch (Exception e)
             {
                 Console.WriteLine(e.ToString());
+                sendDone.Set();
             }
         }
         /// <summary>

@@ -64,6 +64,7 @@ namespace NetworkTester.Graphic
                 this.lblConnectionStatus.Text = Properties.Resource.Disconnected;
                 this.btnConnect.Enabled = true;
                 this.btnDisconnect.Enabled = false;
+                ConnectionMng.Instance.Current = null;
             }
         }
 
@@ -202,7 +203,9 @@ namespace NetworkTester.Graphic
                     {
                         connObj.Connect();
                         // The close handler is attached only after Connect returns, so a connect
-                        // that throws leaves no handler attached.
+                        // that throws leaves no handler attached. It is attached once, however
+                        // often the connection is made again.
+                        connObj.NotifyClose -= new ConnectionObj.Notify(handleCloseConnectionEvent);
                         connObj.NotifyClose += new ConnectionObj.Notify(handleCloseConnectionEvent);
                         
                         this.lblConnectionStatus.Text = Properties.Resource.Connected;

@@ -113,7 +113,10 @@ namespace NetworkTester.Graphic
                 // file with no separator is treated as a single command.
                 if (text.Contains(CMD_SEPARATOR))
                 {
-                    txtCommand.Text = FormatXmlMulticommand(text);
+                    if (chkAddCmd.Checked && !String.IsNullOrEmpty(txtCommand.Text))
+                        txtCommand.Text += CMD_SEPARATOR + FormatXmlMulticommand(text);
+                    else
+                        txtCommand.Text = FormatXmlMulticommand(text);
                 }
                 else if (chkAddCmd.Checked)
                 {
@@ -164,7 +167,7 @@ namespace NetworkTester.Graphic
             if (treeCommand.SelectedNode != null)
             {
                 // Level 0 is a top-level tree entry, either START_PATH or a configured directory.
-                // Level 2 is a file one folder below it. Other levels are ignored.
+                // Below it only files are deleted, at any depth; folders are left.
                 switch (treeCommand.SelectedNode.Level)
                 {
                     case 0:
@@ -176,13 +179,16 @@ namespace NetworkTester.Graphic
                             refreshFileSystemTree();
                         }
                         break;
-                    case 2:
-                        // FullPath joins node Texts with a backslash. For a level-2 node, that
-                        // gives the root path, the subfolder name and the file name, which is the
-                        // real file path.
-                        File.Delete(treeCommand.SelectedNode.FullPath);
-                        txtCommand.Clear();
-                        refreshFileSystemTree();
+                    default:
+                        // FullPath joins node Texts with a backslash. Below the root path, that
+                        // gives the subfolder names and the file name, which is the real file
+                        // path.
+                        if (File.Exists(treeCommand.SelectedNode.FullPath))
+                        {
+                            File.Delete(treeCommand.SelectedNode.FullPath);
+                            txtCommand.Clear();
+                            refreshFileSystemTree();
+                        }
                         break;
 
                 }
@@ -240,11 +246,17 @@ namespace NetworkTester.Graphic
             if (sfd.ShowDialog() == DialogResult.OK)
             {
                 StreamWriter s = File.CreateText(sfd.FileName);
-                s.WriteLine(text);
-                s.Close();
-                // The folder is added to Settings only when its path does not contain START_PATH
-                // and does not contain any configured directory. This keeps saved files visible in
-                // the tree without listing a folder twice.
+                try
+                {
+                    s.WriteLine(text);
+                }
+                finally
+                {
+                    s.Close();
+                }
+                // The folder is added to Settings only when it is not START_PATH or a configured
+                // directory, nor inside one of them. This keeps saved files visible in the tree
+                // without listing a folder twice.
                 if (!verifyDirectory(Path.GetDirectoryName(sfd.FileName)))
                     Settings.Default.Directories.Add(Path.GetDirectoryName(sfd.FileName));
                 refreshFileSystemTree();
@@ -296,16 +308,25 @@ namespace NetworkTester.Graphic
         /// <returns>True if the directory is in the root or in one directory of the settings dir list</returns>
         private bool verifyDirectory(String directory)
         {
-            // These are substring tests, not path-prefix tests. Any path that contains a
-            // configured directory string counts as covered.
-            if (directory.Contains(FileUtility.START_PATH) || Settings.Default.Directories.Contains(directory))
+            // A path counts as covered when it is START_PATH or a configured directory, or lies
+            // inside one of them; a sibling whose name only starts the same is not.
+            if (isInside(directory, FileUtility.START_PATH) || Settings.Default.Directories.Contains(directory))
                 return true;
             foreach (String dir in Settings.Default.Directories)
             {
-                if (directory.Contains(dir))
+                if (isInside(directory, dir))
                     return true;
             }
             return false;
+        }
+
+        /// <summary>
+        /// True when the directory is the folder or lies inside it
+        /// </summary>
+        private bool isInside(String directory, String folder)
+        {
+            String separator = Path.DirectorySeparatorChar.ToString();
+            return (directory + separator).StartsWith(folder.TrimEnd(Path.DirectorySeparatorChar) + separator);
         }
 
         /// <summary>
@@ -352,7 +373,7 @@ namespace NetworkTester.Graphic
             int start = 0;
             // Each piece before a separator is formatted on its own and followed by CMD_SEPARATOR.
             // The rest of the text after the last separator is formatted at the end.
-            while (index > 0)
+            while (index >= 0)
             {
                 String cmd = text.Substring(start, index - start);
                 start = index + CMD_SEPARATOR.Length;

@@ -55,6 +55,9 @@ namespace NetworkTester.Server
         private void ProcessQuery()
         {
             Byte[] bytes = new Byte[1000];
+            // The decoder keeps a character split between two reads until its last bytes come.
+            Decoder decoder = Encoding.UTF8.GetDecoder();
+            Char[] chars = new Char[Encoding.UTF8.GetMaxCharCount(bytes.Length)];
             String bytesReceived = "";
             int bytesRec;
             ClientInfo info;
@@ -65,11 +68,14 @@ namespace NetworkTester.Server
                     do
                     {
                         bytesRec = handler.GetStream().Read(bytes, 0, bytes.Length);
-                        bytesReceived = bytesReceived + Encoding.UTF8.GetString(bytes, 0, bytesRec);
+                        bytesReceived = bytesReceived + new String(chars, 0, decoder.GetChars(bytes, 0, bytesRec, chars, 0));
                     } while (bytesRec > 0 && !bytesReceived.EndsWith("\0"));
 
                     if (bytesRec == 0)
+                    {
+                        handler.Close();
                         return;
+                    }
 
                     info.Client = this;
                     info.IPaddress = senderAddress;
@@ -97,7 +103,7 @@ namespace NetworkTester.Server
         {
             try
             {
-                int size = 8;
+                int size = 4;
                 int bit = 8;
                 Byte[] inOptionValues = new Byte[3 * size];
                 ulong[] input = new ulong[3];

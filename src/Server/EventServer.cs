@@ -54,7 +54,7 @@ namespace NetworkTester.Server
                 listener.Start();
             }catch (Exception)
             {
-                ErrorEvent(Resource.ServerAlreadyRunning + " "+ port);
+                if (ErrorEvent != null) ErrorEvent(Resource.ServerAlreadyRunning + " "+ port);
                 return;
             }
 
@@ -66,13 +66,16 @@ namespace NetworkTester.Server
                     Client client = new Client(handler);
 
                     String chiave = Convert.ToString(((IPEndPoint)handler.Client.RemoteEndPoint).Port) + Convert.ToString(((IPEndPoint)handler.Client.RemoteEndPoint).Address);
-                    pClients.Add(chiave, client);
+                    // A device that reconnects from the same address and port replaces its old entry.
+                    lock (pClients) pClients[chiave] = client;
                     client.NotifyEvent += new Client.Notify(client_NotifyEvent);
                     client.Start();
                 }
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                // Stop clears IsActive first, so only an error while running is reported.
+                if (pIsActive && ErrorEvent != null) ErrorEvent(e.Message);
                 listener.Stop();
                 listener = null;
             }
@@ -98,16 +101,19 @@ namespace NetworkTester.Server
         {
             if (pIsActive)
             {
-                foreach (Client client in pClients.Values)
+                pIsActive = false;
+                lock (pClients)
                 {
-                    client.Stop();
+                    foreach (Client client in pClients.Values)
+                    {
+                        client.Stop();
+                    }
                 }
 
-                // The listener stops first: the aborted thread sets it to null on its way out.
-                listener.Stop();
+                // The listener stops first: the aborted thread sets it to null on its way out. It
+                // is null already when it could not be made, as for a port above 65535.
+                if (listener != null) listener.Stop();
                 serverThread.Abort();
-
-                pIsActive = false;
             }
         }
 

@@ -16,8 +16,14 @@ namespace NetworkTester.Utility
             // CreateText overwrites an existing file and writes UTF-8; WriteLine adds a trailing
             // line break.
             StreamWriter sw = File.CreateText(fileName);
-            sw.WriteLine(text);
-            sw.Close();
+            try
+            {
+                sw.WriteLine(text);
+            }
+            finally
+            {
+                sw.Close();
+            }
         }
 
         public static string GetFileName(string ID, string type)
