@@ -245,15 +245,7 @@ namespace NetworkTester.Graphic
                 sfd.FileName = Path.GetFileName(initDir);
             if (sfd.ShowDialog() == DialogResult.OK)
             {
-                StreamWriter s = File.CreateText(sfd.FileName);
-                try
-                {
-                    s.WriteLine(text);
-                }
-                finally
-                {
-                    s.Close();
-                }
+                FileUtility.SaveXmlFile(sfd.FileName, text);
                 // The folder is added to Settings only when it is not START_PATH or a configured
                 // directory, nor inside one of them. This keeps saved files visible in the tree
                 // without listing a folder twice.
