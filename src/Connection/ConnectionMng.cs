@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Net.Mail;
-using System.Runtime.CompilerServices;
 
 namespace NetworkTester.Connection {
     class SocketControl {
@@ -25,7 +23,7 @@ namespace NetworkTester.Connection {
             WSAEventSelect(handle, this.osEvent, 32); // FD_CLOSE = 32
             if (WSAGetLastError() > 0)
                 Console.WriteLine("Error on WSAEventSelect: " + WSAGetLastError());
-            uint i = WaitForSingleObject(this.osEvent, (uint)0xFFFFFFFF);
+            WaitForSingleObject(this.osEvent, 0xFFFFFFFF);
         }
 
         public void stopSocketControl() {
