@@ -63,8 +63,7 @@ namespace NetworkTester.Connection
         { 
             get 
             { 
-                string key = "{0};{1};{2};{3}";
-                return String.Format(key, pKey, ipAddress.ToString(), pPort, timeoutRx);
+                return String.Format("{0};{1};{2};{3}", pKey, ipAddress.ToString(), pPort, timeoutRx);
             } 
         }
         public int Port { get { return pPort; } }
@@ -252,7 +251,7 @@ namespace NetworkTester.Connection
                 // resulting structure
                 const int nInt4ByteCount = 4;
                 const int nBitsInByte = 8;
-                Byte[] keepAlive8Bytes = new Byte[nInt4ByteCount * 3];
+                Byte[] keepAliveBytes = new Byte[nInt4ByteCount * 3];
                 UInt64[] input = new UInt64[3];
 
                 // put input arguments in input buffer, in native endianes, 
@@ -268,17 +267,17 @@ namespace NetworkTester.Connection
                 for (int i = 0; i < input.Length; ++i)
                 {
                     // Only the low 32 bits are kept: 10000 (0x2710) becomes 10 27 00 00.
-                    keepAlive8Bytes[i * nInt4ByteCount + 3] = (Byte)(input[i] >> ((nInt4ByteCount - 1) * nBitsInByte) & 0xff);
-                    keepAlive8Bytes[i * nInt4ByteCount + 2] = (Byte)(input[i] >> ((nInt4ByteCount - 2) * nBitsInByte) & 0xff);
-                    keepAlive8Bytes[i * nInt4ByteCount + 1] = (Byte)(input[i] >> ((nInt4ByteCount - 3) * nBitsInByte) & 0xff);
-                    keepAlive8Bytes[i * nInt4ByteCount + 0] = (Byte)(input[i] >> ((nInt4ByteCount - 4) * nBitsInByte) & 0xff);
+                    keepAliveBytes[i * nInt4ByteCount + 3] = (Byte)(input[i] >> ((nInt4ByteCount - 1) * nBitsInByte) & 0xff);
+                    keepAliveBytes[i * nInt4ByteCount + 2] = (Byte)(input[i] >> ((nInt4ByteCount - 2) * nBitsInByte) & 0xff);
+                    keepAliveBytes[i * nInt4ByteCount + 1] = (Byte)(input[i] >> ((nInt4ByteCount - 3) * nBitsInByte) & 0xff);
+                    keepAliveBytes[i * nInt4ByteCount + 0] = (Byte)(input[i] >> ((nInt4ByteCount - 4) * nBitsInByte) & 0xff);
                 }
 
                 // create bytes buffer for result
                 Byte[] bufferResult = BitConverter.GetBytes(0);
 
                 // write SIO_VALS to Socket IOControl
-                sock.IOControl(IOControlCode.KeepAliveValues, keepAlive8Bytes, bufferResult);
+                sock.IOControl(IOControlCode.KeepAliveValues, keepAliveBytes, bufferResult);
             }
 
             catch (Exception)
