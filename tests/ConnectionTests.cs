@@ -20,7 +20,7 @@ namespace NetworkTester.Tests
         {
             Ui.ResetConnections();
             ClientCTRL client = new ClientCTRL();
-            Ui.Call(client, "createConnnection", key, IPAddress.Loopback, port, 5000L);
+            Ui.Call(client, "createConnection", key, IPAddress.Loopback, port, 5000L);
             return client;
         }
 

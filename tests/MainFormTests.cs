@@ -47,7 +47,7 @@ namespace NetworkTester.Tests
             {
                 ClientCTRL client = Ui.Field<ClientCTRL>(form, "clientCTRL");
                 int devicePort = new Device(3000).Listen(0);
-                Ui.Call(client, "createConnnection", "DEV", IPAddress.Loopback, devicePort, 1000L);
+                Ui.Call(client, "createConnection", "DEV", IPAddress.Loopback, devicePort, 1000L);
                 Ui.Click(client, "btnConnect_Click");
                 Assert.True(Ui.WatchingClose(ConnectionMng.Instance.connections["DEV"]));
                 EventServerMng.Instance.CreateServer(port);

@@ -31,7 +31,7 @@ namespace NetworkTester.Graphic
                 {
                     connections = conn.Split(';');
 
-                    createConnnection(connections[0], IPAddress.Parse(connections[1]), Convert.ToInt32(connections[2]), Convert.ToInt64(connections[3]));
+                    createConnection(connections[0], IPAddress.Parse(connections[1]), Convert.ToInt32(connections[2]), Convert.ToInt64(connections[3]));
                 }
             }
         }
@@ -72,7 +72,7 @@ namespace NetworkTester.Graphic
         /// The key must not already be in the connection dictionary, because Add throws on a
         /// duplicate key.
         /// </summary>
-        private void createConnnection(string key, IPAddress address, int port, long timeout)
+        private void createConnection(string key, IPAddress address, int port, long timeout)
         {
             ConnectionObj connObj = new ConnectionObj(address, port, key, timeout);
             ConnectionMng.Instance.connections.Add(key, connObj);
@@ -152,7 +152,7 @@ namespace NetworkTester.Graphic
                             break;
                     }
 
-                    createConnnection(key, ipAddress, connPort, timeout);
+                    createConnection(key, ipAddress, connPort, timeout);
                 }
                 else
                 {

@@ -278,8 +278,8 @@ namespace NetworkTester.Graphic
 
                     // Each reply is passed through FormatXml before it is appended. Current must
                     // be non-null here; the click handler checks this.
-                    String comandReply = FileUtility.FormatXml(ConnectionMng.Instance.Current.sendCommand(multicommand[j]));
-                    txtCommandReply.Text += comandReply;
+                    String commandReply = FileUtility.FormatXml(ConnectionMng.Instance.Current.sendCommand(multicommand[j]));
+                    txtCommandReply.Text += commandReply;
                     // The pause comes after each command, but only from the second round on. With
                     // 3 rounds, 2 commands and a 100 ms interval, there are 4 pauses, 400 ms in
                     // total. Sends and sleeps run on the UI thread, so the panel does not respond

@@ -56,8 +56,8 @@ namespace NetworkTester.Server
         {
             if(EventServers.ContainsKey(Port) == false)
             {
-                EventServer neServer = new EventServer(Port);
-                EventServers.Add(Port, neServer);
+                EventServer newServer = new EventServer(Port);
+                EventServers.Add(Port, newServer);
             }
         }
 
