@@ -159,7 +159,8 @@ namespace NetworkTester.Connection
                 TimerRx.Change(timeoutRx, Timeout.Infinite);
                 socket.BeginReceive(state.buffer, 0, StateObject.BufferSize, SocketFlags.None, new AsyncCallback(ReceiveCallback), state);
                 receiveDone.WaitOne();
-
+                // However the wait ended (reply, close, failure or timeout), its timeout ends too.
+                TimerRx.Change(Timeout.Infinite, 0);
 
             }
             return response;
@@ -194,11 +195,9 @@ namespace NetworkTester.Connection
                         state.sb = state.sb.Remove(0, state.sb.Length);
 
                     }
-                    // A complete reply stops the timeout and leaves no receive pending for the
-                    // next command.
+                    // A complete reply leaves no receive pending for the next command.
                     if (completeMsg)
                     {
-                        if (TimerRx != null) TimerRx.Change(Timeout.Infinite, 0);
                         receiveDone.Set();
                         return;
                     }
